@@ -127,8 +127,15 @@ namespace KillProces {
                             if (n.Id.ToString() == nameProcess)
                             {
                               
-                                System.Windows.MessageBox.Show("Proceso " + n.ProcessName + " con el ID_" + n.Id.ToString() + " he matado");
-                                n.Kill();
+                                try
+                                {
+                                    n.Kill();
+                                    System.Windows.MessageBox.Show("Proceso " + n.ProcessName + " con el ID_" + n.Id.ToString() + " he matado");
+                                }
+                                catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is InvalidOperationException)
+                                {
+                                    System.Windows.MessageBox.Show("No he podido matar el proceso " + n.ProcessName + " con el ID_" + n.Id.ToString() + ": " + ex.Message);
+                                }
                             }
                         }
 
@@ -140,8 +147,15 @@ namespace KillProces {
                             if (n.ProcessName.ToString().ToLower() == nameProcess.ToLower())
                             {
                                
-                                System.Windows.MessageBox.Show("Proceso " + n.ProcessName + " con el ID_" + n.Id.ToString() + " he matado");
-                                n.Kill();
+                                try
+                                {
+                                    n.Kill();
+                                    System.Windows.MessageBox.Show("Proceso " + n.ProcessName + " con el ID_" + n.Id.ToString() + " he matado");
+                                }
+                                catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is InvalidOperationException)
+                                {
+                                    System.Windows.MessageBox.Show("No he podido matar el proceso " + n.ProcessName + " con el ID_" + n.Id.ToString() + ": " + ex.Message);
+                                }
                             }
 
                         }
