@@ -179,16 +179,12 @@ namespace KillProces {
 
         private void VerProcesos_Click(object sender, RoutedEventArgs e)
         {
-            int id=0;
-            string name="";
             Process[] process = Process.GetProcesses();
             TodosProcessos.AppendText("\n");
 
             foreach (var n in process)
             {
-                 id = int.Parse(n.Id.ToString());
-                 name = n.ProcessName.ToString();
-                TodosProcessos.AppendText("ID: "+id.ToString()+", Nombre: "+n.ProcessName.ToString()+"\n");
+                TodosProcessos.AppendText("ID: "+n.Id.ToString()+", Nombre: "+n.ProcessName+"\n");
                 
             }
 
