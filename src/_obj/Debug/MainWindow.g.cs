@@ -144,7 +144,7 @@ namespace KillProces {
                     {
                         foreach (var n in process)
                         {
-                            if (n.ProcessName.ToString().ToLower() == nameProcess.ToLower())
+                            if (n.ProcessName.ToLower() == nameProcess.ToLower())
                             {
                                
                                 try
@@ -200,9 +200,9 @@ namespace KillProces {
             string res = "";
             foreach (var n in process)
             {
-                if (n.ProcessName.ToString().ToLower() == textoBuscado.ToLower())
+                if (n.ProcessName.ToLower() == textoBuscado)
                 {
-                    res += n.Id.ToString()+" , "+ n.ProcessName.ToString();
+                    res += n.Id.ToString()+" , "+ n.ProcessName;
                     res += "\n";
                     cont++;
                 }
