@@ -86,7 +86,7 @@ namespace KillProces {
 
             nameProcess = ProcessNameTxt.Text;
 
-            bool exetion = false;
+            bool error = false;
             if (killByname.IsChecked == true)
             {
                 killById.IsEnabled = false;
@@ -102,18 +102,18 @@ namespace KillProces {
                     
                     i++;
                 }
-                if (i < nameProcess.Length) exetion = true;
+                if (i < nameProcess.Length) error = true;
                 
             }
             else
             {
                 System.Windows.MessageBox.Show("Elije forma de eliminar");
-                exetion = true;
+                error = true;
             }
 
 
 
-            if (exetion == false)
+            if (error == false)
             {
                 if (nameProcess != "")
                 {
@@ -172,7 +172,7 @@ namespace KillProces {
             killById.IsChecked = false;
             killByname.IsEnabled = true;
             killByname.IsChecked = false;
-            exetion = false;
+            error = false;
   
 
         }
